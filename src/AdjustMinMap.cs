@@ -8,7 +8,6 @@ public class AdjustMinMap : MonoBehaviour {
 	void Awake()
 	{
 		minMap = this.gameObject;
-		float ratioX = Screen.width / 854f;
 		float ratioY = Screen.height / 480f;
 
 		rect.anchoredPosition = new Vector2 (-8f, -205f * ratioY);
